@@ -12,6 +12,14 @@ public class BGthemeData
 }
 
 /// <summary>
+/// One entry of the characters list; nothing reads a member of it yet.
+/// </summary>
+[Serializable]
+public class shopItemData
+{
+}
+
+/// <summary>
 /// One asset holds these settings, so every script that references it reads the same values.
 /// </summary>
 public class managerVars : ScriptableObject
