@@ -45,7 +45,7 @@ public class CameraFollow : MonoBehaviour {
 
 	void Movement()
 	{
-		float velX = Mathf.SmoothDamp(transform.position.x, player.transform.position.x - distance.x, ref velocity.x, smoothTimeX);
-		transform.position = new Vector3(velX,  transform.position.y, transform.position.z);
+		float posX = Mathf.SmoothDamp(transform.position.x, player.transform.position.x - distance.x, ref velocity.x, smoothTimeX);
+		transform.position = new Vector3(posX,  transform.position.y, transform.position.z);
 	}
 }
